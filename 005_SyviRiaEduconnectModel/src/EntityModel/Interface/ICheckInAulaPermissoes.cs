@@ -1,0 +1,10 @@
+namespace SyviRia.Educonnect.Model.EntityModel.Interface
+{
+    /// <summary>
+    /// Class check-in access flag.
+    /// </summary>
+    public interface ICheckInAulaPermissoes
+    {
+        bool PermiteAcesso { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SyviRia.Lib.Xamarin.Forms.View.Controls
+{
+    using Xamarin.Forms;
+
+    /// <summary>
+    /// Defines the <see cref="RMSExpandableListView" />.
+    /// </summary>
+    public class RMSExpandableListView : ListView
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using SyviRia.Lib.Xamarin.Common.Model;
+using SyviRia.Lib.Xamarin.Service.Servico;
+using Xamarin.Forms;
+
+namespace SyviRia.Lib.Xamarin.Forms.View.Controls
+{
+	/// <summary>
+	/// A plain Xamarin.Forms WebView with no added members.
+	/// </summary>
+	public class RMSWebViewPermission: WebView
+	{
+		public RMSWebViewPermission()
+		{
+		}
+	}
+}

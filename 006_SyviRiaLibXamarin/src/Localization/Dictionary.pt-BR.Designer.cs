@@ -1,0 +1,2 @@
+namespace SyviRia.Lib.Xamarin.Localization {
+}
