@@ -10,6 +10,8 @@ namespace SyviRia.Educonnect.AzureService
 	public class AzureService<T> : RMSAzureServiceBase<T>
 		where T : RMSAzureModelBase
 	{
+		protected string _baseAuzreAddress;
+
 		public virtual string BaseAzureAddress
 		{
 			get

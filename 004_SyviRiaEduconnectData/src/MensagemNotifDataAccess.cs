@@ -291,17 +291,17 @@ namespace SyviRia.Educonnect.Data
                                 int numeroDias = -1;
                                 if (item == FiltroTimelineV2Enum.Hoje)
                                     numeroDias = 0;
-                                else if (item == FiltroTimelineV2Enum.UltimosTresDias)
+                                else if (item == FiltroTimelineV2Enum.Dias3)
                                     numeroDias = -3;
-                                else if (item == FiltroTimelineV2Enum.UltimaSemana)
+                                else if (item == FiltroTimelineV2Enum.Dias7)
                                     numeroDias = -7;
-                                else if (item == FiltroTimelineV2Enum.UltimasDuasSemanas)
+                                else if (item == FiltroTimelineV2Enum.Dias15)
                                     numeroDias = -15;
-                                else if (item == FiltroTimelineV2Enum.UltimoMes)
+                                else if (item == FiltroTimelineV2Enum.Dias30)
                                     numeroDias = -30;
-                                else if (item == FiltroTimelineV2Enum.UltimosTresMeses)
+                                else if (item == FiltroTimelineV2Enum.Dias60)
                                     numeroDias = -60;
-                                else if (item == FiltroTimelineV2Enum.UltimosSeisMeses)
+                                else if (item == FiltroTimelineV2Enum.Dias90)
                                     numeroDias = -90;
 
                                 if (numeroDias != -1)

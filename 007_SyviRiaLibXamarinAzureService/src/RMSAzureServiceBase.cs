@@ -151,7 +151,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 }
                 else
                 {
-                    return await _onlineTableData.GetSyncTable<T>().CreateQuery().Where(query)
+                    return await _onlineTableData.GetTable<T>().CreateQuery().Where(query)
                                                    .OrderByDescending(f => f.CreatedAt)
                                                    .Take(take)
                                                    .Skip(skip)
@@ -430,7 +430,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 }
                 else
                 {
-                    tReturn.Content = await _onlineTableData.GetSyncTable<T>().CreateQuery().Where(query)
+                    tReturn.Content = await _onlineTableData.GetTable<T>().CreateQuery().Where(query)
                                                .OrderByDescending(f => f.CreatedAt)
                                                .Take(take)
                                                .Skip(skip)

@@ -130,9 +130,7 @@ namespace SyviRia.Lib.Xamarin.Data
             var arguments = new List<object>();
             string sqlDelete = "DELETE FROM " + this.map.TableName + " WHERE " + this._expressionConverter.CompileExpression(query.Body, this.map, arguments).CommandText;
 
-            var list = database.Query(this.map, sqlDelete, arguments.ToArray()).Cast<int>();
-            if (!list.Any()) return 0;
-            return list.First();
+            return database.Execute(sqlDelete, arguments.ToArray());
         }
 
         public virtual int Delete(int id)

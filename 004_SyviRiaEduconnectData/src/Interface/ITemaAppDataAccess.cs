@@ -1,6 +1,4 @@
-using SyviRia.Educonnect.Model.ViewModels;
 using SyviRia.Lib.Xamarin.Data.Interface;
-using SyviRia.Educonnect.Model.ViewModels.TemaVM;
 using SyviRia.Educonnect.Model.EntityModel;
 
 namespace SyviRia.Educonnect.Data.Interface

@@ -27,7 +27,7 @@ namespace SyviRia.Lib.Xamarin.Common.DependencyService
                 // held by the container.
                 var lifetimeManager = (
                     item.CicloVida != CicloVidaEnum.Transiente
-                    ? (LifetimeManager)new ContainerControlledLifetimeManager()
+                    ? (ITypeLifetimeManager)new ContainerControlledLifetimeManager()
                     : new TransientLifetimeManager());
 
                 if (lifetimeManager != null && item.Instancia == null)

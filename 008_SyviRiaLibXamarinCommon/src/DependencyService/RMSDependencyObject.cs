@@ -6,7 +6,9 @@ namespace SyviRia.Lib.Xamarin.Common.DependencyService
     public enum CicloVidaEnum
     {
         Transiente = 0,
-        Controlador = 1
+        Controlador = 1,
+        PerResolve = 2,
+        PerThread = 3
     }
 
     public class RMSDependencyObject : IRMSDependencyObject

@@ -23,7 +23,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 
         public async Task<string> Scan()
         {
-            if (Device.OS == TargetPlatform.iOS)
+            if (Device.RuntimePlatform == Device.iOS)
             {
                 return await RMSDependencyResolver.Container.GetService<IRMSQrCodeScanningService>().ScanAync();
             }

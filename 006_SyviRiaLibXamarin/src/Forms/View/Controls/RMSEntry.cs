@@ -1,7 +1,7 @@
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
     using SyviRia.Lib.Xamarin.Forms.Utils;
-    using Xamarin.Forms;
+    using global::Xamarin.Forms;
 
     /// <summary>
     /// Defines the <see cref="RMSEntry" />.

@@ -1,6 +1,6 @@
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
-    using Xamarin.Forms;
+    using global::Xamarin.Forms;
 
     /// <summary>
     /// Defines the <see cref="RMSExpandableListView" />.

@@ -1,8 +1,8 @@
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
     using System.Diagnostics.CodeAnalysis;
-    using Xamarin.Forms;
-    using Xamarin.Forms.Internals;
+    using global::Xamarin.Forms;
+    using global::Xamarin.Forms.Internals;
 
     /// <summary>
     /// RMSBaseLabel defines the <see cref="RMSBaseLabel" />.

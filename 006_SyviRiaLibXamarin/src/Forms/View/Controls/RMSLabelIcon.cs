@@ -2,8 +2,8 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
     using SyviRia.Lib.Xamarin.Forms.Utils;
     using System.Diagnostics.CodeAnalysis;
-    using Xamarin.Forms;
-    using Xamarin.Forms.Internals;
+    using global::Xamarin.Forms;
+    using global::Xamarin.Forms.Internals;
 
     /// <summary>
     /// Defines the <see cref="RMSLabelIcon" />.

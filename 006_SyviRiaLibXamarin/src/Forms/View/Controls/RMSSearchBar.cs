@@ -4,7 +4,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
     using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
     using SyviRia.Lib.Xamarin.Forms.Utils;
     using SyviRia.Lib.Xamarin.Localization;
-    using Xamarin.Forms;
+    using global::Xamarin.Forms;
 
     /// <summary>
     /// RMSSearchBar defines the <see cref="RMSSearchBar" />.

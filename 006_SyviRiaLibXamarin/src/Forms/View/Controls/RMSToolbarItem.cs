@@ -1,7 +1,7 @@
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 {
     using System;
-    using Xamarin.Forms;
+    using global::Xamarin.Forms;
 
     /// <summary>
     /// RMSToolbarItem defines the <see cref="RMSToolbarItem" />.

@@ -1,5 +1,3 @@
-using SyviRia.Lib.Xamarin.Common.Model;
-using SyviRia.Lib.Xamarin.Service.Servico;
 using Xamarin.Forms;
 
 namespace SyviRia.Lib.Xamarin.Forms.View.Controls

@@ -32,9 +32,9 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Pages
                 (BindingContext as IRMSViewModelBase).OnAppearing();
                 // The back button is only synced when a navigation bar is shown, and only written
                 // when it differs, which avoids redundant updates.
-                if (NavigationPage.GetHasNavigationBar(this))
-                    if (NavigationPage.GetHasBackButton(this) != (BindingContext as IRMSViewModelBase).BackButtonEnabled)
-                        NavigationPage.SetHasBackButton(this, (BindingContext as IRMSViewModelBase).BackButtonEnabled);
+                if (global::Xamarin.Forms.NavigationPage.GetHasNavigationBar(this))
+                    if (global::Xamarin.Forms.NavigationPage.GetHasBackButton(this) != (BindingContext as IRMSViewModelBase).BackButtonEnabled)
+                        global::Xamarin.Forms.NavigationPage.SetHasBackButton(this, (BindingContext as IRMSViewModelBase).BackButtonEnabled);
             }
         }
 

@@ -49,10 +49,10 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Pages {
             var Result = RMSBaseControl<RMSLabel>.Control;
             // The path goes through MessageContext, so the text follows whichever view model is
             // assigned there.
-            Result.SetBinding<IRMSLoadingViewModel>(Label.TextProperty, vm => vm.MessageContext.BusyMessage, BindingMode.TwoWay);
+            Result.SetBinding(Label.TextProperty, "MessageContext.BusyMessage", BindingMode.TwoWay);
             Result.SetBinding(Label.TextColorProperty, "IndicatorColor", BindingMode.TwoWay);
             // All three platforms currently receive the same size of 12.
-            Result.FontSize = Device.OnPlatform<int>(12, 12, 12);
+            Result.FontSize = 12;
 
             return Result;
         }

@@ -214,7 +214,7 @@ namespace SyviRia.Educonnect.Views.Page.Financeiro
             get
             {
                 // The label depends on whether the page pays a billet or only saves a card.
-                if (FuncaoPagina == FuncaoPaginaDadosCartaoEnum.PagarBoleto)
+                if (FuncaoPagina == FuncaoPaginaDadosCartaoEnum.Pagamento)
                     return RMSTranslator.Instance["SEduLabelConfirmacaoDePagamento"];
 
                 return RMSTranslator.Instance["SEduLabelSalvarCartao"];

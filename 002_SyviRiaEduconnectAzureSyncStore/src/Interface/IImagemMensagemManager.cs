@@ -1,0 +1,12 @@
+using SyviRia.Educonnect.Model.AzureModel;
+using SyviRia.Lib.Xamarin.AzureService.Interface;
+
+namespace SyviRia.Educonnect.AzureSync.Store.Interface
+{
+    /// <summary>
+    /// The offline-synced table of notice images.
+    /// </summary>
+    public interface IImagemMensagemManager : IRMSAzureServiceBase<ImagemMensagem>
+    {
+    }
+}

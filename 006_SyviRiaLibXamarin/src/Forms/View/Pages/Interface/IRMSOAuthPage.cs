@@ -1,0 +1,11 @@
+using SyviRia.Lib.Xamarin.Forms.Cross.Interface;
+
+namespace SyviRia.Lib.Xamarin.Forms.View.Pages.Interface
+{
+    /// <summary>
+    /// The type RMSDependencyRegister maps to RMSOAuthPage, so an app can replace that page.
+    /// </summary>
+    public interface IRMSOAuthPage : IRMSPage
+    {
+    }
+}
