@@ -68,7 +68,7 @@ namespace SyviRia.Example
             loading.MessageContext = new RMSViewModelBase { BusyMessage = "Loading your school..." };
             ((IInternalViewModel)loading).CreatePageContext(page, loading);
             RMSPageContext.DoLifeCycle((Page)page, loading);
-            new Application { MainPage = (Page)page };
+            ConsolePlatform.LoadApplication(new Application { MainPage = (Page)page });
             var label = ((StackLayout)((ContentPage)page).Content).Children.OfType<Label>().First();
             Console.WriteLine($"Loading page: \"{label.Text}\"");
         }

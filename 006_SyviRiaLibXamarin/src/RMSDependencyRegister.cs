@@ -82,7 +82,8 @@ namespace SyviRia.Lib.Xamarin {
              * e nelas as implementações da Plataforma nativa
              * que nela criamos implementação de abrir uma nova pagina. A base é a RMSBasePage
              * **/
-            this.RMSInject<IPageContext, RMSPageContext>();
+            // Transiente: each page gets a context of its own, so a push runs on the page that asks for it.
+            this.RMSInject<IPageContext, RMSPageContext>(CicloVidaEnum.Transiente);
 
             // Página de carregamento - Splash do aplicativo
             this.RMSInject<IRMSLoadingPage, RMSLoadingPage>(CicloVidaEnum.PerResolve);

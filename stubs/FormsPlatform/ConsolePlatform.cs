@@ -1,7 +1,8 @@
 // Stand-in for the Xamarin.Forms platform renderer (the part an iOS or Android app supplies):
 // sets Device.PlatformServices and Device.Info so pages, bindings, navigation and animations run
-// in a console process. Main-thread calls run inline, animations end at once, and page alerts are
-// written to standard output and answered (y/n) from standard input.
+// in a console process. LoadApplication shows an application as a platform does. Main-thread calls
+// run inline, animations end at once, and page alerts are written to standard output and answered
+// (y/n) from standard input.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -39,6 +40,28 @@ namespace Stubs.FormsPlatform
                 Console.WriteLine($"[alert] {alert.Accept} (y) / {alert.Cancel} (n)?");
                 alert.SetResult(string.Equals(Console.In.ReadLine()?.Trim(), "y", StringComparison.OrdinalIgnoreCase));
             });
+        }
+
+        static readonly PropertyInfo isPlatformEnabled =
+            typeof(VisualElement).GetProperty("IsPlatformEnabled", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+
+        /// <summary>
+        /// Shows the application, as a platform's LoadApplication does: every page and view in it, and
+        /// every one added later, is marked as rendered, so that what waits for the renderer (alerts) runs.
+        /// </summary>
+        public static void LoadApplication(Application application)
+        {
+            application.DescendantAdded += (s, e) => Render(e.Element);
+            application.ModalPushing += (s, e) => Render(e.Modal);
+            Render(application.MainPage);
+        }
+
+        static void Render(Element element)
+        {
+            if (element is VisualElement visual)
+                isPlatformEnabled.SetValue(visual, true);
+            foreach (var child in ((IElementController)element)?.LogicalChildren ?? Enumerable.Empty<Element>())
+                Render(child);
         }
 
         class PlatformServices : IPlatformServices
