@@ -223,7 +223,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
         {
             // In online mode this returns at once without validating, because there is no local
             // store to sync.
-            if (_isStorage.Value == false)
+            if (_isStorage == false)
                 return;
 
             ValidateService();
@@ -590,7 +590,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
             tReturn = ValidateReturnService(tReturn);
             // The online check comes before the Success check, so online mode always returns
             // ExpectationFailed with the sync message, even when validation also failed.
-            if (_isStorage.Value == false)
+            if (_isStorage == false)
             {
                 tReturn.Message = RMSTranslator.Instance["SLibAzureErroSincAsync"];
                 tReturn.StatusCode = HttpStatusCode.ExpectationFailed;
@@ -629,9 +629,9 @@ namespace SyviRia.Lib.Xamarin.AzureService
 
             // A null filter means the whole table is pulled.
             if (query != null)
-                mobileQuery = _offlineTableData.Where(query);
+                mobileQuery = _offlineTableData?.Where(query);
             else
-                mobileQuery = _offlineTableData.CreateQuery();
+                mobileQuery = _offlineTableData?.CreateQuery();
 
             // An empty key makes AzureSyncQuery fall back to the instance QueryID.
             return await AzureSyncQuery(mobileQuery, String.Empty);
@@ -642,9 +642,9 @@ namespace SyviRia.Lib.Xamarin.AzureService
             IMobileServiceTableQuery<T> mobileQuery;
 
             if (query != null)
-                mobileQuery = _offlineTableData.Where(query);
+                mobileQuery = _offlineTableData?.Where(query);
             else
-                mobileQuery = _offlineTableData.CreateQuery();
+                mobileQuery = _offlineTableData?.CreateQuery();
 
             return await AzureSyncQuery(mobileQuery, queryID);
         }
@@ -659,7 +659,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
 
             tReturn = ValidateReturnService(tReturn);
 
-            if (_isStorage.Value == false)
+            if (_isStorage == false)
             {
                 tReturn.Message = RMSTranslator.Instance["SLibAzureErroSincAsync"];
                 tReturn.StatusCode = HttpStatusCode.ExpectationFailed;
@@ -707,8 +707,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
         /// <summary>
         /// Resets tReturn to success and then runs each configuration check. Each failing check
         /// overwrites Message, so the last failure found is the one reported. When no mode is set,
-        /// IsStorage.Value throws, and the general catch turns that into BadRequest with the
-        /// generic invalid-action message.
+        /// that is reported at once, with the translated "not defined" message.
         /// </summary>
         private RMSWebServiceBaseReturn ValidateReturnService(RMSWebServiceBaseReturn tReturn)
         {
@@ -723,6 +722,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                     tReturn.Success = false;
                     tReturn.StatusCode = HttpStatusCode.InternalServerError;
                     tReturn.Message = string.Format(RMSTranslator.Instance["SLibAzureEstrategiaServiceBaseNaoDefinida"], _azureModelName);
+                    return tReturn;
                 }
 
                 if (IsStorage.Value)
