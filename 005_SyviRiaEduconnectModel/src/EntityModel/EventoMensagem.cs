@@ -7,7 +7,7 @@ namespace SyviRia.Educonnect.Model.EntityModel
 	/// <summary>
 	/// Relaciona a mensagem ao evento do calendário (Implementação da Interface IEventoMensagem)
 	/// </summary>
-	[Table("Config")]
+	[Table("EventoMensagem")]
 	public class EventoMensagem : RMSModelBase, IEventoMensagem
 	{
 		#region IEventoMensagem Properties
