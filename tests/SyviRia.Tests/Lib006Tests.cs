@@ -454,7 +454,7 @@ namespace SyviRia.Tests
         }
 
         [Fact]
-        public void Images_load_from_the_embedded_resources()
+        public async Task Images_load_from_the_embedded_resources()
         {
             var images = new RMSImages();
             var png = new byte[] { 0x89, 0x50, 0x4E, 0x47 };
@@ -463,7 +463,7 @@ namespace SyviRia.Tests
             Assert.Equal(png, images.MsgComunicadoByteArray.Take(4));
             foreach (var logo in new[] { RMSImages.LogoVALRELIN, RMSImages.LogoEduCONNECT })
             {
-                var stream = ((StreamImageSource)logo.Source).Stream(CancellationToken.None).Result;
+                var stream = await ((StreamImageSource)logo.Source).Stream(CancellationToken.None);
                 Assert.NotNull(stream);
             }
         }
