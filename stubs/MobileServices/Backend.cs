@@ -109,7 +109,7 @@ namespace Microsoft.WindowsAzure.MobileServices
         JObject Current(string tableName, string id, string version)
         {
             if (id == null || !Table(tableName).TryGetValue(id, out var row) || (bool)row["Deleted"])
-                throw new MobileServiceInvalidOperationException("The item does not exist.", null, Failure(HttpStatusCode.NotFound, null));
+                throw new MobileServiceInvalidOperationException("The item does not exist.", Failure(HttpStatusCode.NotFound, null));
             if (version != null && version != (string)row["Version"])
                 throw new MobileServicePreconditionFailedException(Failure(HttpStatusCode.PreconditionFailed, row), (JObject)row.DeepClone());
             return row;
@@ -121,14 +121,11 @@ namespace Microsoft.WindowsAzure.MobileServices
 
     public class MobileServiceInvalidOperationException : InvalidOperationException
     {
-        public MobileServiceInvalidOperationException(string message, HttpRequestMessage request, HttpResponseMessage response)
+        public MobileServiceInvalidOperationException(string message, HttpResponseMessage response)
             : base(message)
         {
-            Request = request;
             Response = response;
         }
-
-        public HttpRequestMessage Request { get; }
 
         public HttpResponseMessage Response { get; }
     }
@@ -139,7 +136,7 @@ namespace Microsoft.WindowsAzure.MobileServices
     public class MobileServicePreconditionFailedException : MobileServiceInvalidOperationException
     {
         public MobileServicePreconditionFailedException(HttpResponseMessage response, JObject value)
-            : base("The item has been changed on the server since it was read.", null, response) => Value = value;
+            : base("The item has been changed on the server since it was read.", response) => Value = value;
 
         public JObject Value { get; }
     }
@@ -147,7 +144,7 @@ namespace Microsoft.WindowsAzure.MobileServices
     public class MobileServiceConflictException : MobileServiceInvalidOperationException
     {
         public MobileServiceConflictException(HttpResponseMessage response, JObject value)
-            : base("An item with this Id already exists.", null, response) => Value = value;
+            : base("An item with this Id already exists.", response) => Value = value;
 
         public JObject Value { get; }
     }

@@ -17,20 +17,13 @@ namespace Microsoft.WindowsAzure.MobileServices.Eventing
     }
 
     /// <summary>
-    /// What happened (Name), to which table and item.
+    /// What happened, by name.
     /// </summary>
     public class MobileServiceEvent : IMobileServiceEvent
     {
-        public MobileServiceEvent(string name, string tableName, string itemId)
-        {
-            Name = name;
-            TableName = tableName;
-            ItemId = itemId;
-        }
+        public MobileServiceEvent(string name) => Name = name;
 
         public string Name { get; }
-        public string TableName { get; }
-        public string ItemId { get; }
     }
 
     internal class MobileServiceEventManager : IMobileServiceEventManager

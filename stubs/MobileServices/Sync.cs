@@ -88,10 +88,10 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
             return Store;
         }
 
-        internal void Notify(StoreTrackingOptions kind, string name, string tableName, string itemId)
+        internal void Notify(StoreTrackingOptions kind, string name)
         {
             if ((options & kind) != 0)
-                ((MobileServiceEventManager)client.EventManager).Publish(new MobileServiceEvent(name, tableName, itemId));
+                ((MobileServiceEventManager)client.EventManager).Publish(new MobileServiceEvent(name));
         }
 
         public Task PushAsync() => PushAsync(null);
@@ -119,7 +119,7 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
                             break;
                     }
                     Store.Dequeue(operation);
-                    Notify(StoreTrackingOptions.NotifyServerPushOperations, "PushOperationCompleted", operation.TableName, operation.ItemId);
+                    Notify(StoreTrackingOptions.NotifyServerPushOperations, "PushOperationCompleted");
                 }
                 catch (MobileServiceInvalidOperationException ex)
                 {
@@ -171,7 +171,7 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
         Task Local(MobileServiceTableOperationKind kind, JObject item)
         {
             Store.Enqueue(TableName, kind, item);
-            Context.Notify(StoreTrackingOptions.NotifyLocalOperations, "StoreOperationCompleted", TableName, (string)item["Id"]);
+            Context.Notify(StoreTrackingOptions.NotifyLocalOperations, "StoreOperationCompleted");
             return Task.CompletedTask;
         }
 
@@ -197,7 +197,7 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
                     store.Write(TableName, row);
                 else
                     continue;
-                Context.Notify(StoreTrackingOptions.NotifyServerPullOperations, "PullOperationCompleted", TableName, id);
+                Context.Notify(StoreTrackingOptions.NotifyServerPullOperations, "PullOperationCompleted");
             }
             if (queryId != null && changed.Count > 0)
                 store.SetCheckpoint(TableName, queryId, changed.Max(r => r["UpdatedAt"].ToObject<DateTimeOffset>()));
