@@ -52,6 +52,7 @@ namespace SyviRia.Example
             RMSInject<IMsgTurmaDiscProfessor, MsgTurmaDiscProfessor>(CicloVidaEnum.Transiente);
             RMSInject<IMsgTurmaAluno, MsgTurmaAluno>(CicloVidaEnum.Transiente);
             RMSInject<IMsgResponsaveisAlunos, MsgResponsaveisAlunos>(CicloVidaEnum.Transiente);
+            RMSInject<IMsgPermissoes, MsgPermissoes>(CicloVidaEnum.Transiente);
 
             // Data accesses: one connection each.
             RMSInject<IConfigDataAccess, ConfigDataAccess>();

@@ -314,11 +314,11 @@ namespace SyviRia.Educonnect.Data
 
                             if (dataInicio != DateTime.MinValue && dataFim != DateTime.MinValue)
                             {
-                                // DATAENVIOMENSAGEM is compared as ticks of the local time.
+                                // DATAENVIOMENSAGEM is stored by sqlite-net as UTC ticks, so the range is compared in UTC ticks.
                                 DateTimeOffset dtInicialOffset = new DateTimeOffset(dataInicio);
                                 DateTimeOffset dtFinalOffset = new DateTimeOffset(dataFim);
-                                long inicio = dtInicialOffset.Ticks;
-                                long final = dtFinalOffset.Ticks;
+                                long inicio = dtInicialOffset.UtcTicks;
+                                long final = dtFinalOffset.UtcTicks;
                                 sbFiltrosAvancados.Append($@"{strAnd}MENSAGEMNOTIF.DATAENVIOMENSAGEM BETWEEN {inicio} AND {final}");
                             }
                         }

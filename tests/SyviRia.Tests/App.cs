@@ -79,6 +79,24 @@ namespace SyviRia.Tests
     }
 
     /// <summary>
+    /// Makes the process run in another local time zone until disposed.
+    /// </summary>
+    public sealed class LocalTimeZone : IDisposable
+    {
+        readonly string oldZone = Environment.GetEnvironmentVariable("TZ");
+
+        public LocalTimeZone(string zone) => Set(zone);
+
+        static void Set(string zone)
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
+
+        public void Dispose() => Set(oldZone);
+    }
+
+    /// <summary>
     /// Feeds standard input and collects standard output while a dialog or alert runs.
     /// </summary>
     public sealed class ConsoleCapture : IDisposable

@@ -108,8 +108,12 @@ namespace SyviRia.Tests
         [Fact]
         public void Timeline_search_and_filters_narrow_the_notices()
         {
+            // The timeline's queries join IMAGEMNOTIF, which the images' data access creates.
+            Get<IImagemNotifDataAccess>();
             var notices = Get<IMensagemNotifDataAccess>();
-            var today = DateTimeOffset.Now.Date.AddHours(12);
+            // In Sao Paulo (UTC-3) a notice sent at 21:30 is stored on the next day in UTC.
+            using var zone = new LocalTimeZone("America/Sao_Paulo");
+            var today = DateTimeOffset.Now.Date.AddHours(21.5);
             Notice("u1", "Field trip", today, n => { n.IdAnexo = "att"; n.IdImagem = "img"; });
             Notice("u1", "Poll: lunch", today.AddDays(-5), n => { n.TipoNotificacao = "Enquete"; n.MensagemLida = true; n.IdCategoria = "cat-2"; });
             Notice("u1", "Old notice", today.AddDays(-40), n => n.Texto = "about the field");
@@ -133,7 +137,7 @@ namespace SyviRia.Tests
             Assert.Equal(new[] { "Field trip", "Poll: lunch", "Old notice" }, Find(null, FiltroTimelineV2Enum.Dias60));
             Assert.Equal(new[] { "Old notice" }, Find("field", FiltroTimelineV2Enum.SemAnexo, FiltroTimelineV2Enum.Dias90));
 
-            var period = new FiltroTimeline { Filtros = new List<FiltroTimelineV2Enum> { FiltroTimelineV2Enum.Periodo }, DataInicio = today.AddDays(-6).Date, DataFim = today.AddDays(-4).Date };
+            var period = new FiltroTimeline { Filtros = new List<FiltroTimelineV2Enum> { FiltroTimelineV2Enum.Periodo }, DataInicio = today.AddDays(-6).Date, DataFim = today.AddDays(-5).Date };
             Assert.Equal(new[] { "Poll: lunch" }, notices.GetMensagensPorBuscaOuFiltro(guid, users, null, period).Select(m => m.Assunto));
             var category = new FiltroTimeline { Categorias = new List<CategoriaNotif> { new CategoriaNotif { CodColigada = 1, CodFilial = 1, IdCategoria = "cat-2", NivelEnsino = "1" } } };
             Assert.Equal(new[] { "Poll: lunch" }, notices.GetMensagensPorBuscaOuFiltro(guid, users, null, category).Select(m => m.Assunto));

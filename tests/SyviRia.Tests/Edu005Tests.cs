@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using SyviRia.Educonnect.Model;
 using SyviRia.Educonnect.Model.DTO;
 using SyviRia.Educonnect.Model.DTO.Financeiro;
 using SyviRia.Educonnect.Model.EntityModel;
+using SyviRia.Educonnect.Model.EntityModel.Interface;
 using SyviRia.Educonnect.Model.Enums;
 using SyviRia.Educonnect.Views.Page.Financeiro;
 using SyviRia.Lib.Xamarin.Localization;
@@ -22,6 +25,16 @@ namespace SyviRia.Tests
             var text = RMSTranslator.Instance[key];
             Assert.DoesNotContain("[", text);
             return text;
+        }
+
+        [Fact]
+        public void Session_settings_start_message_permissions_all_false()
+        {
+            var settings = App.Container.GetService<IEduConnectSettings>();
+            settings.InicializaPermissoesRM();
+            var permissions = Assert.IsType<MsgPermissoes>(settings.PermissoesRM);
+            Assert.All(typeof(IMsgPermissoes).GetProperties().Where(p => p.PropertyType == typeof(bool)),
+                       p => Assert.False((bool)p.GetValue(permissions)));
         }
 
         [Fact]
