@@ -96,11 +96,11 @@ namespace SyviRia.Lib.Xamarin {
 
             // Página padrão do OAuth do usuário.
             // OBS: Reescreva o RMSOauthPage e RMSOauthViewModel caso o seu oauth seja diferente do  template do RM.
-            this.RMSInject<IRMSOAuthPage, RMSOAuthPage>();
+            this.RMSInject<IRMSOAuthPage, RMSOAuthPage>(CicloVidaEnum.Transiente);
 
             // View model da página OAuth do usuário.
             // OBS: Reescreva o RMSOauthPage e RMSOauthViewModel caso o seu oauth seja diferente do template do RM.
-            this.RMSInject<IRMSOAuthViewModel, RMSOAuthViewModel>();
+            this.RMSInject<IRMSOAuthViewModel, RMSOAuthViewModel>(CicloVidaEnum.Transiente);
 
             // Tradução dele Dicionario de Resources do Aplicatico
             this.RMSInject<IRMSTranslatorDictionary>(new RMSResourceDictionary(typeof(Dictionary)));

@@ -188,6 +188,7 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
             var since = queryId == null ? null : store.Checkpoint(TableName, queryId);
             var changed = MobileServiceClient.Backend.Rows(TableName, since, since != null);
             var filter = (MobileServiceTableQuery<T>)query;
+            var brought = new List<JObject>();
             foreach (var row in changed)
             {
                 var id = (string)row["Id"];
@@ -197,10 +198,12 @@ namespace Microsoft.WindowsAzure.MobileServices.Sync
                     store.Write(TableName, row);
                 else
                     continue;
+                brought.Add(row);
                 Context.Notify(StoreTrackingOptions.NotifyServerPullOperations, "PullOperationCompleted");
             }
-            if (queryId != null && changed.Count > 0)
-                store.SetCheckpoint(TableName, queryId, changed.Max(r => r["UpdatedAt"].ToObject<DateTimeOffset>()));
+            // The checkpoint moves only over the rows this pull wrote or removed.
+            if (queryId != null && brought.Count > 0)
+                store.SetCheckpoint(TableName, queryId, brought.Max(r => r["UpdatedAt"].ToObject<DateTimeOffset>()));
         }
     }
 

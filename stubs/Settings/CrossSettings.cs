@@ -48,7 +48,8 @@ namespace Plugin.Settings
             public string GetValueOrDefault(string key, string defaultValue, string fileName = null) => Get(key, defaultValue);
             public DateTime GetValueOrDefault(string key, DateTime defaultValue, string fileName = null) => Get(key, defaultValue);
             public bool AddOrUpdateValue(string key, string value, string fileName = null) => Set(key, value);
-            public bool AddOrUpdateValue(string key, DateTime value, string fileName = null) => Set(key, value);
+            // Like a device store, a date is kept, and handed back, as UTC.
+            public bool AddOrUpdateValue(string key, DateTime value, string fileName = null) => Set(key, value.ToUniversalTime());
 
             public void Clear(string fileName = null)
             {

@@ -218,15 +218,17 @@ namespace SyviRia.Tests
         {
             var (rootVm, nav) = PageNavigationTests.Root();
             IRMSOAuthViewModel oauth = null;
-            await rootVm.PageContext.PushModalAsync<IRMSOAuthPage, IRMSOAuthViewModel>(vm =>
+            Task SignIn(RMSOAuthTypeEnum type) => rootVm.PageContext.PushModalAsync<IRMSOAuthPage, IRMSOAuthViewModel>(vm =>
             {
                 oauth = vm;
-                vm.SocialType = RMSOAuthTypeEnum.Google;
+                vm.SocialType = type;
                 vm.ClientId = "client-1";
                 vm.ReturnURL = "https://app.example/return";
                 vm.ParamQueryAccessToken = "code";
                 vm.ParamQueryAccessDenied = "access_denied";
             });
+            await SignIn(RMSOAuthTypeEnum.Google);
+            var first = oauth;
             var finished = 0;
             oauth.OnFinished += (s, e) => finished++;
             var page = (RMSOAuthPage)nav.Navigation.ModalStack.Single();
@@ -248,11 +250,18 @@ namespace SyviRia.Tests
             Assert.Equal(1, finished);
             Assert.False(webView.IsVisible);
 
-            await rootVm.PageContext.PushModalAsync<IRMSOAuthPage, IRMSOAuthViewModel>(vm => vm.SocialType = RMSOAuthTypeEnum.Facebook);
+            // A second sign-in, after the renderer has sent Disappearing to the first page, gets a
+            // page and view model of its own and ends through its web view's address too.
+            ((IPageController)page).SendDisappearing();
+            await SignIn(RMSOAuthTypeEnum.Facebook);
+            page = (RMSOAuthPage)nav.Navigation.ModalStack.Single();
+            webView = page.FindByName<RMSBaseWebView>("webView");
+            Assert.NotSame(first, oauth);
             Assert.StartsWith("https://www.facebook.com/v5.0/dialog/oauth?", oauth.ApiRequest);
             Assert.False(webView.IsOAuthGoogle);
-            oauth.WebViewNavigatedCommand.Execute("https://app.example/return?error=access_denied");
+            Report("https://app.example/return?error=access_denied");
             await Eventually(() => nav.Navigation.ModalStack.Count == 0);
+            Assert.Null(oauth.AccessTokenReturn);
             Assert.Equal(1, finished);
         }
     }
@@ -420,6 +429,12 @@ namespace SyviRia.Tests
             var exit = new DateTime(2026, 3, 1, 10, 0, 0, DateTimeKind.Utc);
             settings.LastDateExitApp = exit;
             Assert.Equal(exit.ToLocalTime(), settings.LastDateExitApp);
+            using (new LocalTimeZone("America/Sao_Paulo"))
+            {
+                var localExit = new DateTime(2026, 3, 1, 18, 42, 7);
+                settings.LastDateExitApp = localExit;
+                Assert.Equal(localExit, settings.LastDateExitApp);
+            }
             settings.RefreshViewModelOnRootPage = true;
             Assert.True(settings.RefreshViewModelOnRootPage);
 

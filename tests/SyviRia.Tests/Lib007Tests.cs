@@ -153,6 +153,9 @@ namespace SyviRia.Tests
             await server.SaveAsync(new Lesson { Title = "Server B", Room = 2 });
             Assert.True((await offline.AzureSyncAsync(l => l.Room == 1)).Success);
             Assert.Equal(new[] { "Local", "Server A" }, (await offline.GetTasksAsync(l => true)).Select(l => l.Title).OrderBy(t => t));
+            // Same default query id: the last pull's checkpoint moved only over the row it brought.
+            Assert.True((await offline.AzureSyncAsync(l => l.Room == 2)).Success);
+            Assert.Equal(3, (await offline.GetTasksAsync(l => true)).Count);
             Assert.True((await offline.AzureSyncAsync(l => l.Room == 2, "room2")).Success);
             Assert.Equal(3, (await offline.GetTasksAsync(l => true)).Count);
 

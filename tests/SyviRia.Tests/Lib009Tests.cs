@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using SQLite;
@@ -77,6 +78,8 @@ namespace SyviRia.Tests
             Assert.Equal(new[] { "c" }, Codes(n => n.Title.StartsWith("History")));
             Assert.Equal(new[] { "c" }, Codes(n => n.Title.EndsWith("essay")));
             Assert.Equal(new[] { "a", "c" }, Codes(n => wanted.Contains(n.Code)));
+            var wantedArray = wanted.ToArray();
+            Assert.Equal(new[] { "a", "c" }, Codes(n => wantedArray.Contains(n.Code)));
             Assert.Equal(new[] { "a", "b" }, Codes(n => n.Title.ToLower().StartsWith("math")));
             Assert.Equal(new[] { "c" }, Codes(n => n.Title.ToUpper() == "HISTORY ESSAY"));
             Assert.Equal(new[] { "a" }, Codes(n => n.Tag.Equals(shortTag)));
