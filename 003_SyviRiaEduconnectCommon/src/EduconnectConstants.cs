@@ -21,10 +21,9 @@ namespace SyviRia.Educonnect.Common
         public static string ShortDateFormat { get; } = "dd/MM/yyyy";
 
         /// <summary>
-        /// hh is the 12-hour clock and the format has no AM/PM part, so 14:30:05 and 02:30:05 both
-        /// render as "02:30:05".
+        /// HH is the 24-hour clock, so 14:30:05 and 02:30:05 stay apart.
         /// </summary>
-        public static string LongDateFormat { get; } = "dd/MM/yyyy hh:mm:ss";
+        public static string LongDateFormat { get; } = "dd/MM/yyyy HH:mm:ss";
 
     }
 }

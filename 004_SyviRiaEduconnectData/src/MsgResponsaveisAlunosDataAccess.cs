@@ -74,10 +74,10 @@ namespace SyviRia.Educonnect.Data
                                                JOIN TURMADISCALUNO TDA
                                                  ON UA.RA = TDA.RA
                                                JOIN RESPONSAVELALUNO
-                                                 ON RESPONSAVELALUNO.CODUSUARIOALUNO = UA.CODUSUARIO OR
+                                                 ON (RESPONSAVELALUNO.CODUSUARIOALUNO = UA.CODUSUARIO OR
                                                  (UA.CODUSUARIO IS NULL AND
                                                   UA.CODCOLIGADA = RESPONSAVELALUNO.CODCOLIGADA AND
-                                                  UA.RA = RESPONSAVELALUNO.RA)
+                                                  UA.RA = RESPONSAVELALUNO.RA))
                                                 AND UA.CODCOLIGADA in (" + string.Join(",", codColigada) + @")
                                               JOIN  USUARIO UR
                                                 ON UR.CODUSUARIO = RESPONSAVELALUNO.CODUSUARIORESPONSAVEL

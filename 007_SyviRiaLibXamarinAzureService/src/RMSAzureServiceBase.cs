@@ -98,19 +98,23 @@ namespace SyviRia.Lib.Xamarin.AzureService
             catch (MobileServicePreconditionFailedException ex)
             {
                 var fd = "DeleteAsync  MobileServicePreconditionFailedException : Failed " + Environment.NewLine + ex.Message;
+                throw;
             }
             catch (MobileServiceConflictException ex)
             {
                 var fd = "DeleteAsync  MobileServiceConflictException : Failed " + Environment.NewLine + ex.Message;
+                throw;
             }
             catch (MobileServiceInvalidOperationException ex)
             {
                 var fd = "DeleteAsync  MobileServiceInvalidOperationException : Failed " + Environment.NewLine + ex.Message;
                 var status = ex.Response.StatusCode;
+                throw;
             }
             catch (Exception ex)
             {
                 var fd = "DeleteAsync  Exception : Failed " + Environment.NewLine + ex.Message + Environment.NewLine + ex.InnerException;
+                throw;
             }
         }
 
@@ -145,16 +149,16 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 {
                     return await _offlineTableData.CreateQuery().Where(query)
                                                    .OrderByDescending(f => f.CreatedAt)
-                                                   .Take(take)
                                                    .Skip(skip)
+                                                   .Take(take)
                                                    .ToListAsync();
                 }
                 else
                 {
                     return await _onlineTableData.GetTable<T>().CreateQuery().Where(query)
                                                    .OrderByDescending(f => f.CreatedAt)
-                                                   .Take(take)
                                                    .Skip(skip)
+                                                   .Take(take)
                                                    .ToListAsync();
                 }
 
@@ -255,10 +259,12 @@ namespace SyviRia.Lib.Xamarin.AzureService
             catch (MobileServicePreconditionFailedException ex)
             {
                 errors.AppendLine(string.Format(messageException, "MobileServicePreconditionFailedException", ex != null && ex.Message != null ? ex.Message : "null", ex != null && ex.InnerException != null ? ex.InnerException.Message : string.Empty));
+                throw;
             }
             catch (MobileServiceConflictException ex)
             {
                 errors.AppendLine(string.Format(messageException, "MobileServiceConflictException", ex != null && ex.Message != null ? ex.Message : "null", ex != null && ex.InnerException != null ? ex.InnerException.Message : string.Empty));
+                throw;
             }
             catch (MobileServiceInvalidOperationException ex)
             {
@@ -268,6 +274,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 errors.AppendLine(ex.Response.StatusCode.ToString());
                 var content = await ex.Response.Content.ReadAsStringAsync();
                 var status = ex.Response.StatusCode;
+                throw;
             }
             catch (MobileServicePushFailedException ex)
             {
@@ -317,6 +324,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
             catch (Exception ex)
             {
                 var fd = "SyncAsync  Exception : Failed  QUERY:" + QueryID + Environment.NewLine + ex.Message + Environment.NewLine + ex.InnerException;
+                throw;
             }
         }
         #endregion
@@ -424,16 +432,16 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 {
                     tReturn.Content = await _offlineTableData.CreateQuery().Where(query)
                                                .OrderByDescending(f => f.CreatedAt)
-                                               .Take(take)
                                                .Skip(skip)
+                                               .Take(take)
                                                .ToListAsync();
                 }
                 else
                 {
                     tReturn.Content = await _onlineTableData.GetTable<T>().CreateQuery().Where(query)
                                                .OrderByDescending(f => f.CreatedAt)
-                                               .Take(take)
                                                .Skip(skip)
+                                               .Take(take)
                                                .ToListAsync();
                 }
             }
@@ -795,7 +803,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
         /// <summary>
         /// Runs the same per-item conflict resolution as SyncAsync: keep the server's copy for
         /// updates that have a result, leave failed deletes in the queue, and discard everything
-        /// else. tReturn is returned as it came in.
+        /// else. tReturn then reports the failed push with the translated sync error.
         /// </summary>
         private async Task<RMSWebServiceBaseReturn> TrataMensagemExcecaoMobileServicePushFailed(RMSWebServiceBaseReturn tReturn, MobileServicePushFailedException ex, string nomeMetodo)
         {
@@ -840,6 +848,10 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 }
             }
 
+            tReturn.StatusCode = HttpStatusCode.Conflict;
+            tReturn.Success = false;
+            tReturn.Message = RMSTranslator.Instance["SLibAzureErroSincAsync"];
+            tReturn.Exception = ex;
             return tReturn;
         }
 

@@ -70,8 +70,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
             // Tables must be defined on the store before InitializeAsync, because the store's
             // schema is built from them during initialization.
             DefineTableSyncTable();
-            // The returned task is not awaited, so the constructor returns while initialization
-            // may still be running.
+            // Initialization has finished, or thrown, when this call returns.
             InitializeSyncContextAsync();
             // Each call that builds a client subscribes once to that client's event manager, and
             // every event reaches the virtual handler.
@@ -155,7 +154,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 | StoreTrackingOptions.NotifyServerPullOperations
                 | StoreTrackingOptions.NotifyServerPushOperations
                 | StoreTrackingOptions.NotifyServerPullBatch
-                | StoreTrackingOptions.NotifyServerPushBatch);
+                | StoreTrackingOptions.NotifyServerPushBatch).GetAwaiter().GetResult();
         }
 
         /// <summary>

@@ -92,6 +92,7 @@ namespace SyviRia.Lib.Xamarin.Data
                 catch (Exception)
                 {
                     database.Rollback();
+                    throw;
                 }
             }
             else
@@ -137,7 +138,8 @@ namespace SyviRia.Lib.Xamarin.Data
         {
             var obj = Get(id);
 
-            return database.Delete(obj);
+            // No row with this id: nothing is deleted.
+            return obj == null ? 0 : database.Delete(obj);
         }
 
         /// <summary>

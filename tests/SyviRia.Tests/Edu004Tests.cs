@@ -250,13 +250,17 @@ namespace SyviRia.Tests
                 new MsgUsuario { CodColigada = coligada, RA = "R1", CodUsuario = "stu1-" + coligada, Nome = "Bia", Imagem = new byte[] { 1 } },
                 new MsgUsuario { CodColigada = coligada, RA = "R2", Nome = "Caio", DataNascimento = new DateTime(2015, 4, 2) },
                 new MsgUsuario { CodColigada = coligada, RA = "R3", Nome = "Ana" },
-                new MsgUsuario { CodUsuario = mother, Nome = "Marta", Imagem = new byte[] { 7 } });
+                new MsgUsuario { CodUsuario = mother, Nome = "Marta", Imagem = new byte[] { 7 } },
+                // Same RA in another company, with a guardian of its own: not in the class asked for.
+                new MsgUsuario { CodColigada = coligada + 1, RA = "R1", CodUsuario = "stu9-" + coligada, Nome = "Rui" },
+                new MsgUsuario { CodUsuario = "dad-" + coligada, Nome = "Davi" });
             foreach (var (ra, turma) in new[] { ("R1", "100"), ("R2", "100"), ("R3", "200") })
                 enrolments.Save(new MsgTurmaAluno { CodColigada = coligada, RA = ra, IdTurmaDisc = turma });
             Get<IMsgTurmaDiscDataAccess>().Save(new MsgTurmaDisciplina { CodColigada = coligada, IdTurmaDisc = 100, Disciplina = "Kindergarten", CodAgenda = 5 });
             Get<IMsgTurmaDiscDataAccess>().Save(new MsgTurmaDisciplina { CodColigada = coligada, IdTurmaDisc = 200, Disciplina = "Chess" });
             guardians.Save(new MsgResponsaveisAlunos { CodUsuarioAluno = "stu1-" + coligada, CodUsuarioResponsavel = mother, TipoResponsavel = "Mother" });
             guardians.Save(new MsgResponsaveisAlunos { CodColigada = coligada, RA = "R2", CodUsuarioResponsavel = mother, TipoResponsavel = "Guardian" });
+            guardians.Save(new MsgResponsaveisAlunos { CodUsuarioAluno = "stu9-" + coligada, CodUsuarioResponsavel = "dad-" + coligada, TipoResponsavel = "Father" });
 
             Assert.Equal(new[] { "Bia", "Caio" }, enrolments.GetAlunosPorTurma(coligada, 100).Select(u => u.Nome));
             Assert.Equal(new[] { "Ana", "Bia", "Caio" }, enrolments.GetAlunosPorTurma(new[] { coligada }, new[] { 100, 200 }).Select(u => u.Nome));

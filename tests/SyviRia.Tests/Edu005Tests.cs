@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using SyviRia.Educonnect.Model;
+using SyviRia.Educonnect.Model.AzureModel;
 using SyviRia.Educonnect.Model.DTO;
 using SyviRia.Educonnect.Model.DTO.Financeiro;
 using SyviRia.Educonnect.Model.EntityModel;
@@ -101,6 +102,7 @@ namespace SyviRia.Tests
             Assert.Equal(notice, new NotificationModel { Texto = "Update", Chamada = "Now", TextoAndroid = "B" });
             Assert.NotEqual(notice, new NotificationModel { Texto = "Update", Chamada = "Later" });
             Assert.False(notice.Equals("Update"));
+            Assert.Equal("#333", new AppTheme { MenuTextColor = "#333" }.ThemeColor);
 
             Assert.Equal("Bahia", new PaymentStateDto { StateName = "Bahia", StateAbbreviation = "BA" }.ToString());
             Assert.Equal("Brasil", new PaymentCountryDto { CountryName = "Brasil" }.ToString());

@@ -148,6 +148,9 @@ namespace SyviRia.Tests
             await Ctx(rootVm).PushAsync<CarouselTestPage, StepViewModel>(typeof(StepPage), typeof(StepViewModel), typeof(StepPage));
             await Ctx(rootVm).PushAsync<CarouselTestPage, StepViewModel>(typeof(StepViewModel), typeof(StepPage));
             Assert.Equal(2, nav.Navigation.NavigationStack.Count);
+            await Ctx(rootVm).PushAsync<CarouselTestPage, StepViewModel>();
+            await Ctx(rootVm).PushAsync(typeof(CarouselTestPage), typeof(StepViewModel));
+            Assert.Equal(4, nav.Navigation.NavigationStack.Count);
         }
 
         [Fact]
@@ -278,9 +281,14 @@ namespace SyviRia.Tests
         {
             Assert.Equal("G Sair", new RMSLabelIcon { Text = "Sair", IconText = "G" }.Text);
             Assert.Equal("Sair G", new RMSLabelIcon { IconTextFirst = false, Text = "Sair", IconText = "G" }.Text);
+            var label = new RMSLabelIcon { Text = "Sair", IconText = "G" };
+            label.IconText = "H";
+            Assert.Equal("H Sair", label.Text);
+            label.IconTextFirst = false;
+            Assert.Equal("Sair H", label.Text);
             var glyphOnly = new RMSLabelIcon { IconText = "G" };
             glyphOnly.IconText = " ";
-            Assert.Equal("G", glyphOnly.Text);
+            Assert.Empty(glyphOnly.Text);
             Assert.Equal(RMSFont.DefaultIconFontFamily, glyphOnly.FontFamily);
         }
 
@@ -292,6 +300,7 @@ namespace SyviRia.Tests
 
             button.IsEnabled = false;
             Assert.Equal(Color.LightGray, button.BackgroundColor);
+            button.BindingContext = new object();
             button.IsEnabled = true;
             Assert.Same(style, button.Style);
             Assert.Equal(Color.Blue, button.BackgroundColor);
@@ -316,6 +325,9 @@ namespace SyviRia.Tests
             item.IsVisibleConditional = false;
             item.IsVisible = false;
             item.IsVisible = true;
+            Assert.Empty(page.ToolbarItems);
+            item.IsVisible = false;
+            item.IsVisibleConditional = true;
             Assert.Empty(page.ToolbarItems);
         }
 

@@ -99,6 +99,7 @@ namespace SyviRia.Tests
             Assert.Equal(RMSTranslator.Instance["SLibAzureOperacaoInvalida"] + "NotFound", missing.Message);
             var conflict = await service.AzureSaveAsync(stale);
             Assert.Equal(HttpStatusCode.PreconditionFailed, conflict.StatusCode);
+            await Assert.ThrowsAsync<MobileServicePreconditionFailedException>(() => service.DeleteAsync(stale));
             Assert.Equal(HttpStatusCode.NotFound, (await service.AzureDeleteAsync(new Lesson { Id = "gone" })).StatusCode);
 
             foreach (var refused in new[] { await service.AzurePushAsync(), await service.AzureSyncAsync(null), await service.AzureSyncAsync(l => true, "q") })
@@ -190,7 +191,9 @@ namespace SyviRia.Tests
             lesson = await offline.GetFirstTasksAsync(l => l.Id == lesson.Id);
             lesson.Title = "Student's edit";
             await offline.SaveAsync(lesson);
-            await offline.AzurePushAsync();
+            var pushed = await offline.AzurePushAsync();
+            Assert.False(pushed.Success);
+            Assert.Equal(RMSTranslator.Instance["SLibAzureErroSincAsync"], pushed.Message);
             Assert.Equal("Teacher's edit", (await offline.GetFirstTasksAsync(l => l.Id == lesson.Id)).Title);
 
             var removed = new Lesson { Title = "Removed on the server" };

@@ -42,6 +42,7 @@ namespace SyviRia.Tests
             Assert.Single(notes.GetAll(), n => n.Code == note.Code);
 
             Assert.Equal(1, notes.Delete(note._id));
+            Assert.Equal(0, notes.Delete(note._id));
             Assert.Null(notes.Get(note._id));
             Assert.False(notes.Exist(note._id));
         }
@@ -51,7 +52,7 @@ namespace SyviRia.Tests
         {
             var code = Add("dup", "First", 1).Code;
 
-            notes.Save(new Note { Code = code, Title = "Second" }, true);
+            Assert.Throws<SQLiteException>(() => notes.Save(new Note { Code = code, Title = "Second" }, true));
             Assert.Equal(new[] { "First" }, notes.Get(n => n.Code == code).Select(n => n.Title));
             Assert.Throws<SQLiteException>(() => notes.Save(new Note { Code = code, Title = "Third" }, false));
             Assert.False(notes.DataBase.IsInTransaction);

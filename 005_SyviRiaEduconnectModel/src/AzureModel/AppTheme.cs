@@ -76,8 +76,8 @@ namespace SyviRia.Educonnect.Model.AzureModel
                 // "#fff", the menu background is used instead so the colour stays visible.
                 if (string.IsNullOrEmpty(_themeColor))
                 {
-                    // Throws if MenuTextColor or PageBackgroundColor is null.
-                    _themeColor = MenuTextColor.ToUpper() == PageBackgroundColor.ToUpper() ? MenuBackGroundColor : MenuTextColor;
+                    // An unset MenuTextColor or PageBackgroundColor compares as null instead of throwing.
+                    _themeColor = MenuTextColor?.ToUpper() == PageBackgroundColor?.ToUpper() ? MenuBackGroundColor : MenuTextColor;
                 }
                 return _themeColor;
             }

@@ -30,12 +30,11 @@ namespace SyviRia.Educonnect.Model.DTO
         }
 
         /// <summary>
-        /// Falls back to the object's own hash rather than one built from the fields that Equals
-        /// compares.
+        /// Built from the fields that Equals compares, so equal notifications hash alike.
         /// </summary>
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return System.HashCode.Combine(Texto, Chamada, StatusNotificacao);
         }
     }
 }

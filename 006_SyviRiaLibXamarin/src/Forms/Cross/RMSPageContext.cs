@@ -150,7 +150,7 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross
         public async Task PushAsync<TPage, TModel>()
             where TPage : IRMSPage where TModel : class, IRMSViewModelBase
         {
-            var nextPage = this.CreateBoundedView<TPage, TModel>(null, null, null, null);
+            var nextPage = this.CreateBoundedView<TPage, TModel>(null, null);
 
             await this.InternalPushAsync(nextPage);
         }
@@ -182,7 +182,7 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross
         public async Task PushModalAsync<TPage, TModel>()
             where TPage : IRMSPage where TModel : class, IRMSViewModelBase
         {
-            var nextPage = this.CreateBoundedView<TPage, TModel>(null, null, null, null);
+            var nextPage = this.CreateBoundedView<TPage, TModel>(null, null);
             await this.InternalPushAsync(nextPage, true);
         }
 
@@ -196,13 +196,13 @@ namespace SyviRia.Lib.Xamarin.Forms.Cross
 
         public async Task PushAsync(Type tPage, Type tVM)
         {
-            var nextPage = this.CreateBoundedView(tPage, tVM, null, null, null);
+            var nextPage = this.CreateBoundedView(tPage, tVM, null, null);
 
             await this.InternalPushAsync(nextPage);
         }
         public async Task PushModalAsync(Type tPage, Type tVM)
         {
-            var nextPage = this.CreateBoundedView(tPage, tVM, null, null, null);
+            var nextPage = this.CreateBoundedView(tPage, tVM, null, null);
 
             await this.InternalPushAsync(nextPage, true);
         }

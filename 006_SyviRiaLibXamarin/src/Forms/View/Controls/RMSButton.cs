@@ -22,8 +22,10 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 
         void SetPropertiesAndEvents()
         {
-            // The style current at that moment is remembered as the one to restore on enable.
-            normalStyle = Style;
+            // The style current at that moment is remembered as the one to restore on enable,
+            // unless it is the disabled style itself.
+            if (Style != disabledStyle)
+                normalStyle = Style;
 
             PropertyChanged += RMSButton_PropertyChanged;
         }

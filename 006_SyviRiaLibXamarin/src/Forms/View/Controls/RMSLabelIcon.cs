@@ -19,9 +19,25 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
                 // The cast is unchecked, so this callback expects to be registered only on
                 // RMSLabelIcon instances.
                 RMSLabelIcon rmsLabel = (RMSLabelIcon)bindable;
-                // Null or blank icon values leave Text untouched, so clearing IconText never
-                // strips an earlier glyph from the label.
-                if (rmsLabel == null || newValue == null || string.IsNullOrWhiteSpace(newValue.ToString()))
+                if (rmsLabel == null)
+                {
+                    return;
+                }
+
+                // The earlier glyph, with its separator, is taken out of Text first, so a new glyph
+                // replaces it and a null or blank icon value removes it.
+                var oldIcon = oldValue?.ToString();
+                if (!string.IsNullOrWhiteSpace(oldIcon) && !string.IsNullOrWhiteSpace(rmsLabel.Text))
+                {
+                    if (rmsLabel.Text == oldIcon)
+                        rmsLabel.Text = string.Empty;
+                    else if (rmsLabel.Text.StartsWith(oldIcon + " ", System.StringComparison.Ordinal))
+                        rmsLabel.Text = rmsLabel.Text.Substring(oldIcon.Length + 1);
+                    else if (rmsLabel.Text.EndsWith(" " + oldIcon, System.StringComparison.Ordinal))
+                        rmsLabel.Text = rmsLabel.Text.Substring(0, rmsLabel.Text.Length - oldIcon.Length - 1);
+                }
+
+                if (newValue == null || string.IsNullOrWhiteSpace(newValue.ToString()))
                 {
                     return;
                 }
@@ -35,8 +51,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
                 }
                 else
                 {
-                    // The glyph and caption are joined with one space. Each change adds the new
-                    // glyph to the current Text, so earlier glyphs remain in it.
+                    // The glyph and caption are joined with one space.
                     if (rmsLabel.IconTextFirst)
                     {
                         // For example, glyph G and caption "Sair" give "G Sair" here and "Sair G"
@@ -54,14 +69,15 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
         /// Defines the IconTextFirstProperty.
         /// </summary>
         public static readonly BindableProperty IconTextFirstProperty =
-                    BindableProperty.Create(nameof(IconTextFirst), typeof(bool), typeof(RMSLabelIcon), true, propertyChanging: (bindable, oldValue, newValue) =>
+                    BindableProperty.Create(nameof(IconTextFirst), typeof(bool), typeof(RMSLabelIcon), true, propertyChanged: (bindable, oldValue, newValue) =>
             {
                 // The unchecked cast assumes this is only attached to RMSLabelIcon.
                 RMSLabelIcon rmsLabel = (RMSLabelIcon)bindable;
-                // Assigning IconText to itself is meant to re-run the composition above. Because
-                // this is a propertyChanging callback, IconTextFirst still holds its old value
-                // while it runs.
-                rmsLabel.IconText = rmsLabel.IconText;
+                // Runs once IconTextFirst holds its new value: clearing IconText takes the glyph out
+                // and setting it again re-runs the composition above in the new order.
+                var iconText = rmsLabel.IconText;
+                rmsLabel.IconText = null;
+                rmsLabel.IconText = iconText;
             });
 
         /// <summary>

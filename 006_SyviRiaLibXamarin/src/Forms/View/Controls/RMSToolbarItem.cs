@@ -122,16 +122,15 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
             // The cast throws if the parent is anything other than a ContentPage.
             var toolbarItems = ((ContentPage)item.Parent).ToolbarItems;
 
-            // Adding requires all of these: the new value is true, the item is not already listed,
-            // the platform matches, and IsVisibleConditional is true. Removing only needs a false
-            // value.
-            if ((bool)newvalue && !toolbarItems.Contains(item) && isOnPlatformVisible && item.IsVisibleConditional)
+            // Adding requires all of these: the new value is true, the platform matches, and both
+            // IsVisible and IsVisibleConditional are true. Removing only needs a false value.
+            if ((bool)newvalue && isOnPlatformVisible && item.IsVisible && item.IsVisibleConditional)
             {
                 // The collection change is queued on the main thread because the toolbar is a UI
-                // element. The Contains check above runs before the queued change is applied.
-                Device.BeginInvokeOnMainThread(() => toolbarItems.Add(item));
+                // element. The Contains check runs with the queued change, so the item is listed once.
+                Device.BeginInvokeOnMainThread(() => { if (!toolbarItems.Contains(item)) toolbarItems.Add(item); });
             }
-            else if (!(bool)newvalue && toolbarItems.Contains(item))
+            else if (!(bool)newvalue)
             {
                 Device.BeginInvokeOnMainThread(() => toolbarItems.Remove(item));
             }
