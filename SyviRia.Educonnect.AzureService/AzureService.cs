@@ -62,11 +62,11 @@ namespace SyviRia.Educonnect.AzureService
 		{
 			// Switching users builds a fresh user object and reinitializes the tables against the
 			// same stored address.
-			var u = new Microsoft.WindowsAzure.MobileServices.MobileServiceUser(userAutId)
+			var authUser = new Microsoft.WindowsAzure.MobileServices.MobileServiceUser(userAutId)
 			{
 				MobileServiceAuthenticationToken = Token
 			};
-			InitializeOnlineTableData(BaseAzureAddress, u);
+			InitializeOnlineTableData(BaseAzureAddress, authUser);
 		}
 	}
 }
