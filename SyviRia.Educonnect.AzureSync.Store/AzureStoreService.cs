@@ -45,9 +45,9 @@ namespace SyviRia.Educonnect.AzureSync.Store
         {
         }
 
-        public override void SetAuthToClient(string applicationURL, string storageName)
+        public override void SetAuthToClient(string userAuthID, string token)
         {
-            base.SetAuthToClient(applicationURL, storageName);
+            base.SetAuthToClient(userAuthID, token);
         }
 
         /// <summary>
@@ -70,19 +70,19 @@ namespace SyviRia.Educonnect.AzureSync.Store
             // The database name depends on both the installation id and the user code, so each
             // user on the same installation gets a separate local store. A null user code
             // concatenates as empty, giving a shared name for the installation.
-            string s1 = configParam.GUID + "_" + codUsuario;
+            string storeKey = configParam.GUID + "_" + codUsuario;
 
             using (MD5 md5 = MD5.Create())
             {
                 // Encoding.Default varies by platform, so the same input could hash to different
                 // names on different runtimes.
-                byte[] data = md5.ComputeHash(Encoding.Default.GetBytes(s1));
+                byte[] data = md5.ComputeHash(Encoding.Default.GetBytes(storeKey));
 
                 // MD5 yields exactly 16 bytes, the length the Guid constructor requires; the Guid
                 // serves only as a fixed-width text form of the hash.
-                Guid converter = new Guid(data);
+                Guid hashGuid = new Guid(data);
 
-                string newGuid = converter.ToString();
+                string newGuid = hashGuid.ToString();
 
                 // The host comes from the stored config, not from azureAddress, which is ignored
                 // here.
