@@ -20,7 +20,7 @@ namespace SyviRia.Educonnect.Data
         private int _precisaoGPS = 100;
         private int _timeoutGPS = 5000;
         private int _horaInicioServico = 15;
-        private int _intervaloExeucaoServico = 15;
+        private int _intervaloExecucaoServico = 15;
 
         public ConfigDataAccess() : base(EduconnectConstants.MobileDatabaseName) { }
         public ConfigDataAccess(string dbName) : base(dbName) { }
@@ -93,7 +93,7 @@ namespace SyviRia.Educonnect.Data
                     result.PrecisaoGPS = this.precisaoGPS;
                     result.TimeoutGPS = this.timeoutGPS;
                     result.HoraInicioExecucaoServicoBackground = this.HoraInicioServico;
-                    result.InterValoExecucaoBackground = this.InteravaloExeucaoServico;
+                    result.InterValoExecucaoBackground = this.IntervaloExecucaoServico;
 
                     result.IsCurrentConfig = true;
                 }
@@ -150,7 +150,7 @@ namespace SyviRia.Educonnect.Data
         private int precisaoGPS => _precisaoGPS;
         private int timeoutGPS => _timeoutGPS;
         private int HoraInicioServico => _horaInicioServico;
-        private int InteravaloExeucaoServico => _intervaloExeucaoServico;
+        private int IntervaloExecucaoServico => _intervaloExecucaoServico;
         private string azureAddress => Host == null ? "" : Host;
         public string apiAdrres => Host + "/api/";
         public virtual string Guid

@@ -271,7 +271,7 @@ namespace SyviRia.Educonnect.Data
                             // ago.
                             var dataHoje = DateTime.Now;
                             DateTime dataInicio = DateTime.MinValue;
-                            DateTime dataFim = DateTime.MinValue; ;
+                            DateTime dataFim = DateTime.MinValue;
 
                             if (item == FiltroTimelineV2Enum.Periodo)
                             {

@@ -56,10 +56,10 @@ namespace SyviRia.Educonnect.Data
         {
             try
             {
-                List<MsgTurmaDisciplina> p = new List<MsgTurmaDisciplina>();
+                List<MsgTurmaDisciplina> turmas = new List<MsgTurmaDisciplina>();
                 try
                 {
-                    p = this.DataBase.Query<MsgTurmaDisciplina>(@"SELECT DISTINCT
+                    turmas = this.DataBase.Query<MsgTurmaDisciplina>(@"SELECT DISTINCT
 	              TURMADISCIPLINA.*
               FROM TURMADISCIPLINA
               LEFT JOIN TURMADISCPROFESSOR
@@ -78,12 +78,12 @@ namespace SyviRia.Educonnect.Data
                 // not in use (0). Last it drops classes whose OrigemResponsavel() is true.
                 if (filtrarGerencial)
                 {
-                    p?.RemoveAll((MsgTurmaDisciplina turma) => !turma.IsTurmaDiscGerencial() && turma.IdTurmaDiscGerencial > 0 && turma.UtilizaTurmaDiscGerencial.Equals(1));
-                    p?.RemoveAll((MsgTurmaDisciplina turma) => turma.IsTurmaDiscGerencial() && turma.UtilizaTurmaDiscGerencial.Equals(0));
-                    p?.RemoveAll((MsgTurmaDisciplina turma) => turma.OrigemResponsavel());
+                    turmas?.RemoveAll((MsgTurmaDisciplina turma) => !turma.IsTurmaDiscGerencial() && turma.IdTurmaDiscGerencial > 0 && turma.UtilizaTurmaDiscGerencial.Equals(1));
+                    turmas?.RemoveAll((MsgTurmaDisciplina turma) => turma.IsTurmaDiscGerencial() && turma.UtilizaTurmaDiscGerencial.Equals(0));
+                    turmas?.RemoveAll((MsgTurmaDisciplina turma) => turma.OrigemResponsavel());
                 }
 
-                return p;
+                return turmas;
             }
             catch (System.Exception)
             {
