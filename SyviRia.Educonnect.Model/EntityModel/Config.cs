@@ -34,7 +34,7 @@ namespace SyviRia.Educonnect.Model.EntityModel
 		/// <summary>
 		/// Interval in minutes. 0 turns the background run off.
 		/// </summary>
-		private int intervaloExecucaoSevicoBackground;
+		private int intervaloExecucaoServicoBackground;
 		private int horaExecucaoServicoBackground;
 		/// <summary>
 		/// Agenda reminder time, 15 by default.
@@ -86,8 +86,8 @@ namespace SyviRia.Educonnect.Model.EntityModel
 		/// Intervalo para execução do background em minutos.
 		/// 0 = Desativado
 		/// </summary>
-		public int InterValoExecucaoBackground { get => intervaloExecucaoSevicoBackground;
-			set => intervaloExecucaoSevicoBackground = value; }
+		public int InterValoExecucaoBackground { get => intervaloExecucaoServicoBackground;
+			set => intervaloExecucaoServicoBackground = value; }
 
 		/// <summary>
 		/// Hora para iniciar a execução do background
