@@ -47,21 +47,21 @@ namespace SyviRia.Lib.Xamarin.Images
         }
 
         /// <summary>
-        /// Returns null when no embedded resource has the name r, so the caller gets null instead
-        /// of an exception.
+        /// Returns null when no embedded resource has the name resourceName, so the caller gets
+        /// null instead of an exception.
         /// </summary>
-        private byte[] ImageDataFromResource(string r)
+        private byte[] ImageDataFromResource(string resourceName)
         {
             byte[] data = null;
-            using (var stream = this.GetType().GetTypeInfo().Assembly.GetManifestResourceStream(r))
+            using (var stream = this.GetType().GetTypeInfo().Assembly.GetManifestResourceStream(resourceName))
             {
                 if (stream != null)
                 {
-                    var ms = stream.Length;
-                    data = new byte[ms];
+                    var length = stream.Length;
+                    data = new byte[length];
                     // The length is cast to int, so a resource must be under 2 GB to fit in one
                     // array.
-                    stream.Read(data, 0, (int)ms);
+                    stream.Read(data, 0, (int)length);
                 }
             }
             return data;

@@ -18,7 +18,7 @@ namespace SyviRia.Lib.Xamarin.Forms.ViewModel
         private string _apiRequest;
         private bool _webViewVisible;
         private bool _isOAuthGoogle;
-        private ICommand _webViewGoogleNavigatedCommand;
+        private ICommand _webViewNavigatedCommand;
 
         public RMSOAuthTypeEnum SocialType { get; set; }
         public string ClientId { get; set; }
@@ -62,7 +62,7 @@ namespace SyviRia.Lib.Xamarin.Forms.ViewModel
         /// Created once on first access and cached, so every navigation event runs through the same
         /// command instance.
         /// </summary>
-        public override ICommand WebViewNavigatedCommand => _webViewGoogleNavigatedCommand ?? (_webViewGoogleNavigatedCommand = new Command<string>(async (url) => await WebViewOAuthNavigated(url)));
+        public override ICommand WebViewNavigatedCommand => _webViewNavigatedCommand ?? (_webViewNavigatedCommand = new Command<string>(async (url) => await WebViewOAuthNavigated(url)));
 
         public string AccessTokenReturn { get; private set; }
         public event EventHandler OnFinished;
@@ -125,7 +125,7 @@ namespace SyviRia.Lib.Xamarin.Forms.ViewModel
         public override void AfterBinding()
         {
             IsOAuthGoogle = false;
-            var scope = null as string;
+            string scope = null;
 
             if (SocialType == RMSOAuthTypeEnum.Google)
             {

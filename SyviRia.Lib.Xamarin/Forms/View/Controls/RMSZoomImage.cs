@@ -28,7 +28,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 			tapRecogniser.Tapped += OnTapped;
 			GestureRecognizers.Add(tapRecogniser);
 
-			Scale = 1;
+			Scale = MIN_SCALE;
 			TranslationX = TranslationY = 0;
 			AnchorX = AnchorY = 0;
 
@@ -68,7 +68,7 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Controls
 		protected override SizeRequest OnMeasure(double widthConstraint, double heightConstraint)
 		{
 			// Every measure pass drops zoom and pan, so a relayout resets the view.
-			Scale = 1d;
+			Scale = MIN_SCALE;
 			TranslationX = TranslationY = 0;
 			AnchorX = AnchorY = 0;
 

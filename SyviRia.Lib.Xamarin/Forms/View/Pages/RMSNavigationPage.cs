@@ -16,21 +16,21 @@ namespace SyviRia.Lib.Xamarin.Forms.View.Pages
             // The empty title applies to this navigation page itself; the other constructor sets
             // it on the root page instead.
             SetBackButtonTitle(this, string.Empty);
-            Popped += CNavigationBasePage_Popped;
+            Popped += RMSNavigationPage_Popped;
         }
 
         public RMSNavigationPage(Page page)
             : base(page)
         {
             SetBackButtonTitle(page, string.Empty);
-            Popped += CNavigationBasePage_Popped;
+            Popped += RMSNavigationPage_Popped;
         }
 
         /// <summary>
         /// Runs only for pages removed by a pop; the popped page's view model gets OnPop after
         /// removal.
         /// </summary>
-        void CNavigationBasePage_Popped(object sender, NavigationEventArgs e) {
+        void RMSNavigationPage_Popped(object sender, NavigationEventArgs e) {
             if (e.Page.BindingContext is ICommonModel)
                 (e.Page.BindingContext as ICommonModel).OnPop();
         }
