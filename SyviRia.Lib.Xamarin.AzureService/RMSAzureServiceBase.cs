@@ -500,7 +500,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 tReturn.Message = ret.Message;
             }
 
-            return tReturn ?? null;
+            return tReturn;
         }
 
         public virtual async Task<RMSWebServiceReturn<T>> AzureGetAsync(string id)
@@ -516,13 +516,11 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 {
                     // LookupAsync fetches a single record by its string Id. Errors are reported
                     // under the AzureGetFirstAsync name.
-                    var response = await _offlineTableData.LookupAsync(id);
-                    tReturn.Content = response;
+                    tReturn.Content = await _offlineTableData.LookupAsync(id);
                 }
                 else
                 {
-                    var response = await _onlineTableData.GetTable<T>().LookupAsync(id);
-                    tReturn.Content = response;
+                    tReturn.Content = await _onlineTableData.GetTable<T>().LookupAsync(id);
                 }
             }
             catch (MobileServiceInvalidOperationException ex)
@@ -540,7 +538,7 @@ namespace SyviRia.Lib.Xamarin.AzureService
                 tReturn.Message = ret.Message;
             }
 
-            return tReturn ?? null;
+            return tReturn;
         }
 
         public virtual async Task<RMSWebServiceBaseReturn> AzureSaveAsync(T azureModel)
