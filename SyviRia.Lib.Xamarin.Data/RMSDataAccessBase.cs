@@ -198,7 +198,7 @@ namespace SyviRia.Lib.Xamarin.Data
 
             if (binaryExpression != null)
             {
-                var expr = binaryExpression as BinaryExpression;
+                var expr = binaryExpression;
 
                 string sqlText = string.Empty;
                 if (expr != null)
@@ -376,7 +376,6 @@ namespace SyviRia.Lib.Xamarin.Data
                 }
                 else if (expr.Member is FieldInfo)
                 {
-                    var field = (FieldInfo)expr.Member;
                     // Field values are read by compiling and invoking the member expression
                     // itself.
                     o = Expression.Lambda(expression).Compile().DynamicInvoke();
@@ -416,9 +415,9 @@ namespace SyviRia.Lib.Xamarin.Data
         /// Non-short-circuit &amp; and | map to SQLite's bitwise operators. Any other node type,
         /// such as Not or Add, throws.
         /// </summary>
-        public string GetSqlName(Expression expressionession)
+        public string GetSqlName(Expression expression)
         {
-            ExpressionType nodeType = expressionession.NodeType;
+            ExpressionType nodeType = expression.NodeType;
 
             if (nodeType == ExpressionType.GreaterThan) return ">";
             if (nodeType == ExpressionType.GreaterThanOrEqual) return ">=";
@@ -436,8 +435,6 @@ namespace SyviRia.Lib.Xamarin.Data
 
         private string ConvertTo(object instance)
         {
-            var retorno = string.Empty;
-
             if (instance == null)
                 return null;
 
@@ -453,13 +450,13 @@ namespace SyviRia.Lib.Xamarin.Data
                 case "long":
                 case "decimal":
                 case "bool":
-                    return retorno = string.Format("'{0}'", instance.ToString());
+                    return string.Format("'{0}'", instance.ToString());
                 case "boolean":
                     return ((bool)instance) ? "1" : "0";
                 case "string":
-                    return retorno = string.Format("'{0}'", instance.ToString().Replace("'", "''"));
+                    return string.Format("'{0}'", instance.ToString().Replace("'", "''"));
                 default:
-                    return retorno;
+                    return string.Empty;
             }
         }
 
@@ -486,15 +483,15 @@ namespace SyviRia.Lib.Xamarin.Data
         /// <summary>
         /// Only == and != have a null form. Other comparisons against null throw.
         /// </summary>
-        public string CompileNullBinaryExpression(BinaryExpression expressionession, CompileResult parameter)
+        public string CompileNullBinaryExpression(BinaryExpression expression, CompileResult parameter)
         {
-            if (expressionession.NodeType == ExpressionType.Equal)
+            if (expression.NodeType == ExpressionType.Equal)
                 return "(" + parameter.CommandText + " is null)";
-            if (expressionession.NodeType == ExpressionType.NotEqual)
+            if (expression.NodeType == ExpressionType.NotEqual)
                 return "(" + parameter.CommandText + " is not null)";
 
             throw new NotSupportedException("Cannot compile Null-BinaryExpression with type " +
-                                            expressionession.NodeType.ToString());
+                                            expression.NodeType.ToString());
         }
     }
 
