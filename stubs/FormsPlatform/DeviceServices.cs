@@ -1,6 +1,6 @@
 // Plain stand-ins for the platform services the libraries resolve from the container, which an iOS
 // or Android app implements and registers: the device (IRMSDevice) and the iOS QR-code scanner
-// (IRMSQrCodeScanningService). They implement interfaces of part 006, which itself uses this stubs
+// (IRMSQrCodeScanningService). They implement interfaces of SyviRia.Lib.Xamarin, which itself uses this stubs
 // project, so this file is compiled into the app (example/) that registers them.
 using System;
 using System.IO;
